@@ -1,0 +1,9 @@
+namespace WeighbridgeModule.Config
+{
+    public interface IConfigEditor
+    {
+        void LoadConfigVars();
+
+        bool SaveConfigVars(bool validateInput);
+    }
+}
