@@ -116,6 +116,26 @@ namespace WeighbridgeModule.Tests
         }
 
         [Fact]
+        public void OpenFolderWithoutExplorerLogsTheFolder()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            TextWriter error = Console.Error;
+            StringWriter log = new StringWriter();
+            try
+            {
+                Environment.SetEnvironmentVariable("PATH", "/nonexistent");
+                Console.SetError(log);
+                this.Find<Button>("btnOpenFolder").PerformClick();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Console.SetError(error);
+            }
+            Assert.Contains(string.Format("Error when opening folder \"{0}\" in Explorer", this.folder), log.ToString());
+        }
+
+        [Fact]
         public void WeightNetIsWeightInLessWeightOut()
         {
             Ticket ticket = new Ticket();
