@@ -17,7 +17,6 @@ namespace DocketSettingsExample
             this.Editor.Dock = DockStyle.Fill;
 
             Button btnOK = new Button();
-            btnOK.Name = "btnOK";
             btnOK.Text = "OK";
             btnOK.Dock = DockStyle.Right;
             btnOK.Click += (sender, e) =>

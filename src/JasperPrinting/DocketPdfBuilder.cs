@@ -63,15 +63,7 @@ namespace WeighbridgeModule.JasperPrinting
 
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo("jasperstarter", arguments.ToString());
-                info.UseShellExecute = false;
-                info.RedirectStandardError = true;
-                using (Process process = Process.Start(info))
-                {
-                    string error = process.StandardError.ReadToEnd();
-                    process.WaitForExit();
-                    msg = process.ExitCode == 0 ? string.Empty : error.Trim();
-                }
+                msg = Run("jasperstarter", arguments.ToString());
             }
             catch (Exception ex)
             {
@@ -80,7 +72,21 @@ namespace WeighbridgeModule.JasperPrinting
             return output + ".pdf";
         }
 
-        private static string Quote(string argument)
+        // Runs a program found on PATH and waits for it; gives its error output when it exits non-zero, else an empty string.
+        internal static string Run(string fileName, string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(fileName, arguments);
+            info.UseShellExecute = false;
+            info.RedirectStandardError = true;
+            using (Process process = Process.Start(info))
+            {
+                string error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                return process.ExitCode == 0 ? string.Empty : error.Trim();
+            }
+        }
+
+        internal static string Quote(string argument)
         {
             return "\"" + argument.Replace("\"", "\\\"") + "\"";
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -24,17 +23,11 @@ namespace WeighbridgeModule.JasperPrinting
             string prefix = Path.GetFileNameWithoutExtension(this.PdfFilename);
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo("pdftoppm", string.Format("-png -r 96 \"{0}\" \"{1}\"", this.PdfFilename, Path.Combine(Path.GetTempPath(), prefix)));
-                info.UseShellExecute = false;
-                info.RedirectStandardError = true;
-                using (Process process = Process.Start(info))
+                string error = DocketPdfBuilder.Run("pdftoppm", string.Format("-png -r 96 {0} {1}",
+                    DocketPdfBuilder.Quote(this.PdfFilename), DocketPdfBuilder.Quote(Path.Combine(Path.GetTempPath(), prefix))));
+                if (error.Length > 0)
                 {
-                    string error = process.StandardError.ReadToEnd();
-                    process.WaitForExit();
-                    if (process.ExitCode != 0)
-                    {
-                        throw new Exception(error.Trim());
-                    }
+                    throw new Exception(error);
                 }
 
                 string[] pages = Directory.GetFiles(Path.GetTempPath(), prefix + "-*.png");
