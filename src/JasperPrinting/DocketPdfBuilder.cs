@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using WeighbridgeModule.Model;
 
 namespace WeighbridgeModule.JasperPrinting
@@ -86,9 +87,11 @@ namespace WeighbridgeModule.JasperPrinting
             }
         }
 
+        // Quotes one argument as a Windows command line is split: backslashes before a quote, or at the end, are doubled.
         internal static string Quote(string argument)
         {
-            return "\"" + argument.Replace("\"", "\\\"") + "\"";
+            string escaped = Regex.Replace(argument, @"(\\*)""", @"$1$1\""");
+            return "\"" + Regex.Replace(escaped, @"(\\+)\z", "$1$1") + "\"";
         }
     }
 }

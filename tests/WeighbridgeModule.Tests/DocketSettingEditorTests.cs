@@ -152,5 +152,20 @@ namespace WeighbridgeModule.Tests
             DocketPdfBuilder.CreatePdf(null, new Ticket(), new Customer(), "Missing.jasper", out msg);
             Assert.Contains("Missing.jasper", msg);
         }
+
+        [Fact]
+        public void CreatePdfPassesBackslashesAndQuotesAsTheyAre()
+        {
+            Customer customer = new Customer();
+            customer.Name = @"Testing Customer\";
+            customer.AddressLine1 = @"Shop 7\""A"" Testing Street";
+            customer.AddressLine2 = "Somewhere City";
+            string msg;
+            string pdf = File.ReadAllText(DocketPdfBuilder.CreatePdf(null, new Ticket(), customer, "Weight.jasper", out msg));
+            Assert.Equal(string.Empty, msg);
+            Assert.Contains(@"(CustomerName: Testing Customer\\)", pdf);
+            Assert.Contains(@"(AddressLine1: Shop 7\\""A"" Testing Street)", pdf);
+            Assert.Contains("(AddressLine2: Somewhere City)", pdf);
+        }
     }
 }
